@@ -1,0 +1,42 @@
+using UnityEngine;
+
+public class CodeActivation2 : MonoBehaviour {
+	
+	public Transform enemy, player;
+	private GameObject playerTransform;    
+	public SoldierAI AIscript;	
+	public float ZombiActivation = 10; 
+	
+	
+	// Use this for initialization
+	void Start () 
+	{
+		// Distance is measured from the object named boat2, not the player field, and Find returns
+		// null if no such object exists.
+		playerTransform = GameObject.Find("boat2");
+	}
+	
+	// Update is called once per frame
+	void Update () 
+	{
+		
+			// The AI is enabled within ZombiActivation units of boat2 and disabled beyond,
+			// rechecked every frame.
+			if(Vector3.Distance(playerTransform.transform.position, enemy.position) <= ZombiActivation) 
+			
+			Invoke("hy",0);
+		
+			if(Vector3.Distance(playerTransform.transform.position, enemy.position) > ZombiActivation)	
+		Invoke("hy1",0);	
+	}	
+	
+	void hy()
+	{
+		AIscript.enabled = true;
+	}
+	void hy1()
+	{
+		AIscript.enabled = false;
+	}
+       		 
+}

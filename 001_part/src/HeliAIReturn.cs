@@ -1,0 +1,34 @@
+#pragma warning disable 219
+using System;
+
+[System.Serializable]
+public class HeliAIReturn : UnityEngine.MonoBehaviour
+{
+    public float verticalDistance;
+    public float maxMovementSpeed;
+    [System.NonSerialized]
+    public static  System.Boolean heliDepart;
+    public UnityEngine.Transform target;
+    public UnityEngine.GameObject heliChild;
+    public HeliAIReturn()
+    {
+    }
+    public virtual void  Start()
+    {
+        HeliAIReturn.heliDepart = false;
+    }
+    public virtual void  Update()
+    {
+        UnityEngine.Vector3 distanceBetweenObjects = target.position - transform.position;
+        // Aims at a point verticalDistance above the target, not at the target itself.
+        distanceBetweenObjects.y = distanceBetweenObjects.y + verticalDistance;
+        // Vector3.Min compares each axis separately. For example, with offset (10,0,0), speed 5
+        // and a frame time of 0.1 s, Min((1,0,0),(0.5,0,0)) moves the object by (0.5,0,0).
+        transform.position = transform.position + UnityEngine.Vector3.Min(distanceBetweenObjects * UnityEngine.Time.deltaTime, distanceBetweenObjects.normalized * maxMovementSpeed * UnityEngine.Time.deltaTime);
+        HeliAI.heliEnemiesJumpOut=false;
+        HeliScriptInvoke.shouldInstanteH_enemy=false;
+    }
+    public virtual void  Main()
+    {
+    }
+}
