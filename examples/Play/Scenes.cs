@@ -237,8 +237,8 @@ namespace Play
             call.AddComponent<heli_appearance>();
 
             GameObject heli = Make("Helicopter", 120, 20, 80);
-            GameObject backFan = Child(heli, new GameObject("BackFan")), topFan = Child(heli, new GameObject("TopFan")), gun = Child(heli, new GameObject("Gun"));
-            GameObject flash = Inactive(Child(gun, new GameObject("muzzleFlash"))), gunSound = Inactive(Child(gun, new GameObject("HeliGunSound")));
+            GameObject backFan = Child(heli, Make("BackFan", 120, 20, 80)), topFan = Child(heli, Make("TopFan", 120, 20, 80)), gun = Child(heli, Make("Gun", 120, 20, 80));
+            GameObject flash = Inactive(Child(gun, Make("muzzleFlash", 120, 20, 80))), gunSound = Inactive(Child(gun, Make("HeliGunSound", 120, 20, 80)));
             gunSound.AddComponent<AudioSource>();
             HeliAI arrive = heli.AddComponent<HeliAI>();
             arrive.target = Make("HeliTarget", 120, -30).transform; arrive.verticalDistance = 5; arrive.maxMovementSpeed = 10;

@@ -58,7 +58,7 @@ namespace Game.Tests
         public static void Press(string what)
         {
             GuiCall button = Runtime.Gui.Last(g => g.kind == "Button" && (g.style == what || g.content == what));
-            Run("click " + (button.rect.x + button.rect.width / 2) + " " + (button.rect.y + button.rect.height / 2));
+            Run(string.Format(System.Globalization.CultureInfo.InvariantCulture, "click {0} {1}", button.rect.x + button.rect.width / 2, button.rect.y + button.rect.height / 2));
         }
     }
 }
