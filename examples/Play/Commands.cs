@@ -30,7 +30,11 @@ namespace Play
                         return "";
                     case "move": return Move(rest);
                     case "where": return Where(rest);
-                    case "gui": return string.Join(Environment.NewLine, Runtime.Gui.Select(g => "  " + g));
+                    case "gui":
+                        // OnGUI's calls, then the GUITextures that the engine draws by itself.
+                        var textures = Runtime.Objects.Where(o => o.activeInHierarchy && o.GetComponent<GUITexture>() != null);
+                        return string.Join(Environment.NewLine, Runtime.Gui.Select(g => "  " + g)
+                            .Concat(textures.Select(o => "  GUITexture " + o.GetComponent<GUITexture>().pixelInset + " " + o.name)));
                     case "prefs": return string.Join(Environment.NewLine, Runtime.Prefs.Select(p => "  " + p.Key + " = " + p.Value));
                     case "quit": return null;
                     default: return "unknown command: " + words[0];
@@ -85,8 +89,10 @@ namespace Play
         static string Where(string name)
         {
             GameObject found = Runtime.Objects.Where(o => o.name == name).OrderBy(o => o.activeInHierarchy ? 0 : 1).FirstOrDefault();
-            if (found != null) return "  " + name + " at " + found.transform.position + (found.activeInHierarchy ? ", active" : ", inactive");
-            return "  " + name + (Scenes.Built.Contains(name) ? ": destroyed" : ": not there");
+            if (found == null) return "  " + name + (Scenes.Built.Contains(name) ? ": destroyed" : ": not there");
+            // Its scripts, each on or off.
+            string scripts = string.Concat(Runtime.ScriptsOf(found).Select(b => "; " + b.GetType().Name + (b.enabled ? " on" : " off")));
+            return "  " + name + " at " + found.transform.position + (found.activeInHierarchy ? ", active" : ", inactive") + scripts;
         }
     }
 }

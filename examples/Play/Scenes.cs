@@ -163,9 +163,9 @@ namespace Play
 
             BuildHelicopter(player);
 
-            // Doors: each trigger opens the door with its tag.
+            // Doors: each trigger opens the door with its tag (the door named "Door " and its tag).
             string[] doorTags = { "SF_Door", "door2", "door3", "door4", "door5", "door6", "door7" };
-            foreach (string tag in doorTags) Make(tag, 0, -50, 120, tag).AddComponent<Animation>().AddClip("open");
+            foreach (string tag in doorTags) Make("Door " + tag, 0, -50, 120, tag).AddComponent<Animation>().AddClip("open");
             Type[] doors = { typeof(door1), typeof(door2), typeof(door3), typeof(door4), typeof(door5), typeof(door6), typeof(door7), typeof(door7a), typeof(door8),
                 typeof(door9), typeof(door10), typeof(door11), typeof(door12), typeof(door13), typeof(door14), typeof(door15), typeof(door16), typeof(door17),
                 typeof(door18), typeof(door19), typeof(door20) };
