@@ -8,11 +8,11 @@ using System.Linq;
 
 namespace UnityEngine
 {
-    public enum KeyCode { None = 0, Backspace = 8, Tab = 9, Return = 13, Escape = 27, Space = 32 }
+    public enum KeyCode { None = 0, Return = 13, Escape = 27, Space = 32 }
 
     public enum RuntimePlatform { WindowsEditor = 7, Android = 11 }
 
-    public enum AndroidActivityIndicatorStyle { DontShow = -1, Large = 0 }
+    public enum AndroidActivityIndicatorStyle { Large = 0 }
 
     public static class Time
     {

@@ -25,8 +25,6 @@ namespace UnityEngine
         public override int GetHashCode() { return base.GetHashCode(); }
         public override string ToString() { return name; }
 
-        public static Object Instantiate(Object original) { return Runtime.Clone((GameObject)original); }
-
         public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
         {
             GameObject copy = Runtime.Clone((GameObject)original);

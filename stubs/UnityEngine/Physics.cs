@@ -10,11 +10,10 @@ namespace UnityEngine
     {
         public bool enabled = true;
         public bool isTrigger;
-        public Vector3 center;
         public Vector3 size = new Vector3(1, 1, 1);
 
-        internal Vector3 min { get { return transform.position + center - size / 2; } }
-        internal Vector3 max { get { return transform.position + center + size / 2; } }
+        internal Vector3 min { get { return transform.position - size / 2; } }
+        internal Vector3 max { get { return transform.position + size / 2; } }
 
         internal bool Overlaps(Collider other)
         {
@@ -25,16 +24,14 @@ namespace UnityEngine
 
     public class Rigidbody : Component
     {
-        public float mass = 1;
-        public Vector3 velocity;
-        Vector3 force;
+        Vector3 velocity, force;
 
-        /// <summary>A force for this frame's physics step: the velocity grows by force / mass per second.</summary>
+        /// <summary>A force for this frame's physics step: the velocity grows by force per second (a mass of 1).</summary>
         public void AddForce(Vector3 force) { this.force = this.force + force; }
 
         internal void Step(float deltaTime)
         {
-            velocity = velocity + force / mass * deltaTime;
+            velocity = velocity + force * deltaTime;
             force = Vector3.zero;
             transform.position = transform.position + velocity * deltaTime;
         }
