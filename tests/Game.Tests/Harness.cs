@@ -49,8 +49,6 @@ namespace Game.Tests
 
         public static bool Gone(string name) { return !Runtime.Objects.Any(o => o.name == name); }
 
-        public static T Script<T>() where T : Component { return Runtime.Objects.Select(o => o.GetComponent<T>()).First(c => c != null); }
-
         /// <summary>Whether the last frame drew a call of that kind whose text, texture or style is this.</summary>
         public static bool Drew(string kind, string what) { return Runtime.Gui.Any(g => g.kind == kind && (g.content == what || g.style == what)); }
 
