@@ -47,7 +47,7 @@ namespace UnityEngine
         /// <summary>Plays the clip, stopping the others; clips play until another is played.</summary>
         public bool Play(string animation)
         {
-            if (this[animation] == null) { Debug.Log("The animation state " + animation + " could not be played because it couldn't be found!"); return false; }
+            if (this[animation] == null) { Runtime.Print("animation " + gameObject.name + " has no clip " + animation); return false; }
             foreach (AnimationState state in states.Values) state.playing = false;
             states[animation].playing = true;
             Runtime.Print("animation " + gameObject.name + " plays " + animation);

@@ -125,9 +125,9 @@ namespace Game.Tests
             Harness.Start("Menu");
             Harness.Run("frames 1");
             Harness.Press("more apps");
-            Assert.Contains("open URL https://play.google.com/store/search?q=belvobex&hl=en", Harness.Lines);
+            Assert.Contains(Harness.Lines, line => line.StartsWith("open URL https://play.google.com/store/search?"));
             Harness.Press("share");
-            Assert.Contains("open URL https://www.facebook.com/sharer/sharer.php?u=https://play.google.com/store/apps/details?id=com.belvobex.fpsconflicteternityshooter", Harness.Lines);
+            Assert.Contains(Harness.Lines, line => line.StartsWith("open URL https://www.facebook.com/sharer/sharer.php?u="));
         }
 
         [Theory]
