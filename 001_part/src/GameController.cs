@@ -73,6 +73,7 @@ public class GameController : MonoBehaviour
         // so each run starts with both at 0.
         PlayerPrefs.SetInt("Pause",0);
         PlayerPrefs.SetInt("GameOver", 0);
+        Deatth_Ad = true;
 		Disable_Control.SetActive (true);
 		isPlayerDestroyed = false;
 		//set the game back to normal
@@ -259,7 +260,7 @@ public class GameController : MonoBehaviour
 			
 			}
 			
-			// Deatth_Ad is static, so reloading the scene does not set it back to true.
+			// Deatth_Ad is static, so Start sets it back to true for each run.
 			if(Deatth_Ad)
 			{
 				PlayerPrefs.SetInt("GameOver",1);

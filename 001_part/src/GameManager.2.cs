@@ -11,6 +11,10 @@ public partial class GameManager : MonoBehaviour {
 		// Viewport (0.5, 0.5) is the middle of the camera's view at any resolution. Camera.main
 		// needs a camera tagged MainCamera in the scene, or this line throws.
 		Ray ray = Camera.main.ViewportPointToRay (new Vector3(0.5f, 0.5f, 0));
+		// When the ray hits nothing, the method returns here and no counter, sound or effect
+		// changes.
+		if(!Physics.Raycast(ray, out hit))
+			return;
 		// This searches the scene by name on every shot. If no object is named "FirePose", the
 		// transform access on the next line throws before any hit is handled.
 		GameObject FirepointObject = GameObject.Find("FirePose");
@@ -24,10 +28,6 @@ public partial class GameManager : MonoBehaviour {
 		Debug.DrawLine(FirepointObject.transform.position , hit.point, Color.red);
 		Debug.DrawRay(hit.point, reflectVec, Color.green);
 
-		// When the ray hits nothing, the method returns here and no counter, sound or effect
-		// changes.
-		if(!Physics.Raycast(ray, out hit))
-			return;
 
 		// Logs the tag of every hit collider, which makes it easy to see which branch a shot
 		// should take.
@@ -201,9 +201,7 @@ public partial class GameManager : MonoBehaviour {
 		else if(hit.collider.tag == "cylinder10")
 		{
 			c10++;
-			// Unlike the other cylinders, this one uses >= 5. The explosion and boat_10 therefore
-			// run on the fifth hit and again on every hit after it.
-			if(c10 >= 5 )
+			if(c10 == 5 )
 			{
 				if(PlayerPrefs.GetString("SoundOn")=="True")
 					audio.PlayOneShot(explosionSound,40);

@@ -16,11 +16,12 @@ public partial class GameManager : MonoBehaviour {
  	// is null without one.
  	Ray ray = Camera.main.ViewportPointToRay (new Vector3(0.5f , 0.5f , 0));
 		
+		// With no distance or layer mask the ray is unbounded and tests the default raycast
+		// layers. On a miss nothing below runs: no log, no sound, no effect.
+		if (Physics.Raycast (ray, out hit)) {
 	// GameObject.Find searches active objects by name on every shot and returns null when none is
-	// active. In that case the next line throws before any raycast happens.
+	// active. In that case the next line throws before the hit is handled.
 	GameObject fire_object=GameObject.Find("FirePose");
-// This runs before the raycast below, so hit still holds what the previous call stored in it, and
-// the debug lines show the last shot rather than this one.
 Vector3 position=hit.point-fire_object.transform.position;
 
 // Reflect mirrors the vector about the surface normal: d - 2(d·n)n. With d = (1, -1, 0) and n =
@@ -35,9 +36,6 @@ Debug.DrawRay(hit.point,Reflect,Color.green);
 
 
 
-		// With no distance or layer mask the ray is unbounded and tests the default raycast
-		// layers. On a miss nothing below runs: no log, no sound, no effect.
-		if (Physics.Raycast (ray, out hit)) {
  
 		// Logs every hit tag before the switch, so unlisted tags are logged too.
 		print (hit.collider.tag);
@@ -95,9 +93,9 @@ case "ship2 level 2":
 
 if(PlayerPrefs.GetString("SoundOn")=="True")
 	 audio.PlayOneShot(explosionSound, 100);
-// Two effects spawn at the same point. After the second line the field refers only to the
-// explosionbig copy, and the plain explosion instance is held in no variable.
+// Two effects spawn at the same point, each with its own timed destroy.
 effectexplosionbig = (GameObject)Instantiate (explosion, hit.point, transform.rotation);
+	Destroy(effectexplosionbig,200);
 effectexplosionbig = (GameObject)Instantiate (explosionbig, hit.point, transform.rotation);
 	Destroy(effectexplosionbig,200);
 
@@ -118,6 +116,7 @@ case "ship3":
 if(PlayerPrefs.GetString("SoundOn")=="True")
 	 audio.PlayOneShot(explosionSound, 100);
 effectexplosionbig = (GameObject)Instantiate (explosion, hit.point, transform.rotation);
+	Destroy(effectexplosionbig,200);
 effectexplosionbig = (GameObject)Instantiate (explosionbig, hit.point, transform.rotation);
 	Destroy(effectexplosionbig,200);
 

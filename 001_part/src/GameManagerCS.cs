@@ -327,6 +327,7 @@ public partial class GameManager : MonoBehaviour
 
             if (!hit.collider.animation.IsPlaying("Daying_on_belt") )
 			{
+				score += 10;
 				print("enemy 13 down");
 				PlayeHitSound();
 				

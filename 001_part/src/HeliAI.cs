@@ -34,8 +34,8 @@ public class HeliAI : MonoBehaviour
 		
 		// Each step moves a fraction of the offset per second, capped by maxMovementSpeed.
 		this.transform.position = this.transform.position +
-			Vector3.Min(targetPosition * Time.deltaTime,
-			            targetPosition.normalized * maxMovementSpeed * Time.deltaTime);
+			Vector3.ClampMagnitude(targetPosition * Time.deltaTime,
+			            maxMovementSpeed * Time.deltaTime);
 	}
 	
 	public void heliReadyToFly()

@@ -9,7 +9,7 @@ public class HeliMainWingSpinMachineGun : MonoBehaviour
 	public GameObject heliMuzzelFlash;
 	GameObject prefebgunBullet;
 	public GameObject gunBullet; 
-	public static bool isWait;
+	public bool isWait;
 	public static bool isFire = true;
 	public GameObject targetPoint;		
 	
@@ -24,9 +24,10 @@ public class HeliMainWingSpinMachineGun : MonoBehaviour
 		
 		if(HeliInstantiate.isRotateTowardsPlayer){
 			
-			// This starts a new blink every frame while aiming. Each one switches the flash on,
-			// then off one second after it started.
-			StartCoroutine(blink());
+			// One blink at a time while aiming: it switches the flash on, then off one second
+			// later, and the next frame starts the next one.
+			if(!isWait)
+				StartCoroutine(blink());
 			
 			// Only the exact string "False" mutes the gun. Any other value, or an unset key, turns
 			// the sound on.
@@ -56,9 +57,11 @@ public class HeliMainWingSpinMachineGun : MonoBehaviour
 	
 
 	     	
+		isWait = true;
 		  this.transform.Find ("Gun/muzzleFlash").gameObject.SetActive(true);
 			yield return new WaitForSeconds(1);
 		  this.transform.Find ("Gun/muzzleFlash").gameObject.SetActive(false);
+		isWait = false;
 		
 	
 		

@@ -128,8 +128,10 @@ public class Menu22 : MonoBehaviour {
 		if(Input.GetKeyDown (KeyCode.Escape))
 		{
 			print("escapeeeeeeeeeeeeeeeeeeeeeeeeeee");
-			// Escape toggles the prompt, so a second press hides it again.
+			// Escape toggles the prompt, so a second press hides it again and lets time run.
 			isQuit = !isQuit;
+			if(!isQuit)
+				Time.timeScale = 1;
 		}
 		
 		// MusicOn drives the global listener volume, so turning music off also silences button
@@ -319,8 +321,8 @@ public class Menu22 : MonoBehaviour {
 			
 			if(SettingBool == true)
 			{
-				// Settings and the quit prompt freeze time. The Start button, the level screen and
-				// the quit prompt's close buttons set it back to 1.
+				// Settings and the quit prompt freeze time. The Start button, the level screen, the
+				// settings' Close button and the quit prompt's close buttons set it back to 1.
 				Time.timeScale=0;
 				GUI.DrawTexture(new Rect(SW * 0,SH * 0,SW * 1.0f, SH * 1.0f),  SettingBG);
 				
@@ -365,6 +367,7 @@ public class Menu22 : MonoBehaviour {
 				{
 					SettingBool = false;
 					Buttons_False = true;
+					Time.timeScale = 1;
 					print("Press ho raha haiiiiiiiiiiii");
 					if(PlayerPrefs.GetString("SoundOn") == "True")		
 						audio.PlayOneShot (buttonClick, 2F);

@@ -103,11 +103,12 @@ namespace Game.Tests
             Assert.True(Gone("Helicopter(Clone)"));
             Run("move Player heli_appearance", "frames 1");
             GameObject heli = Find("Helicopter(Clone)");
-            // Each frame starts a 1 s blink, so the flash shows through the first second of the hover.
+            // One 1 s blink follows another, so the flash shows all through the hover.
             Run("wait 0.5");
             Assert.True(Part(heli, "Gun/muzzleFlash").activeSelf);
             Assert.True(Part(heli, "Gun/HeliGunSound").activeSelf);
             Run("wait 4.3");
+            Assert.True(Part(heli, "Gun/muzzleFlash").activeSelf);
             Assert.True(Gone("HeliEnemy(Clone)"));
             Assert.True(Part(heli, "Gun/HeliGunSound").activeSelf);
             // It has turned to face the player.

@@ -89,7 +89,7 @@ namespace Game.Tests
             Harness.Run("frames 5");
             Assert.Equal(0, PlayerPrefs.GetInt("GameOver"));
 
-            // Deatth_Ad is static: a second game over after a restart raises no flag.
+            // A second game over after a restart raises the flag again.
             Harness.Press("restart");
             Harness.Run("frames 1");
             GameController.score = 70;
@@ -97,8 +97,9 @@ namespace Game.Tests
             Harness.Run("frames 1");
             Assert.True(Harness.Drew("Texture", "gameOver"));
             Assert.Equal(70, PlayerPrefs.GetInt("bestScore"));
-            Assert.Equal(0, PlayerPrefs.GetInt("GameOver"));
-            Assert.Equal(1, Count("log No ad here"));
+            Assert.Equal(1, PlayerPrefs.GetInt("GameOver"));
+            Harness.Run("frames 5");
+            Assert.Equal(2, Count("log No ad here"));
         }
 
         [Fact]

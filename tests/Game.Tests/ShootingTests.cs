@@ -72,7 +72,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void OnlyCylinder10GoesOnExplodingAfterItsFifthHit()
+        public void ACylinderExplodesOnlyOnItsFifthHit()
         {
             Level(1, "SoundOn=True");
             Shoot("cylinder1", "fire1", 4);
@@ -84,8 +84,8 @@ namespace Game.Tests
 
             Shoot("cylinder10", "fire1", 6);
             Assert.False(Find("BOAT10").activeSelf);
-            Assert.Equal(30, GameController.score);
-            Assert.Equal(3, Count("sound explosionSound"));
+            Assert.Equal(20, GameController.score);
+            Assert.Equal(2, Count("sound explosionSound"));
         }
 
         [Fact]
@@ -95,12 +95,14 @@ namespace Game.Tests
             // The gun counts hits: the 5th and 6th are past the 4th that kills.
             Shoot("Enemy1", "fire1", 6);
             Assert.Equal(10, GameController.score);
+            Shoot("Enemy13", "fire1", 5);
+            Assert.Equal(20, GameController.score);
 
             // The bazooka kills at once; more shots of either weapon while the death clip plays
             // score nothing.
             Shoot("Enemy43", "fire2", 2);
             Shoot("Enemy43", "fire1", 4);
-            Assert.Equal(20, GameController.score);
+            Assert.Equal(30, GameController.score);
             Assert.Equal(1, Count("animation Enemy43 plays Daying_on_belt"));
         }
 
