@@ -60,7 +60,7 @@ public class ad : UnityEngine.MonoBehaviour
     /// True until the first Update has queued the respawn checks, so they are queued once rather
     /// than every frame.
     /// </summary>
-    private System.Boolean enemyInsFlag;
+    private bool enemyInsFlag;
     public ad()
     {
         this.enemyInsFlag = true;
@@ -70,29 +70,29 @@ public class ad : UnityEngine.MonoBehaviour
         // Invoke finds methods by their string name, so renaming an EnemyN_Start method stops its
         // spawn without a compile error. Delays are in scaled seconds after Start: 135 to 139 one
         // per second, then groups at 184, 225 and 270.
-        Invoke("Enemy1_Start", ((float)135));
-        Invoke("Enemy2_Start", ((float)136));
-        Invoke("Enemy3_Start", ((float)137));
-        Invoke("Enemy4_Start", ((float)138));
-        Invoke("Enemy5_Start", ((float)139));
+        Invoke("Enemy1_Start", 135);
+        Invoke("Enemy2_Start", 136);
+        Invoke("Enemy3_Start", 137);
+        Invoke("Enemy4_Start", 138);
+        Invoke("Enemy5_Start", 139);
         // Five enemies share 184 s, but their checks are staggered from 186 to 190 s, so each gets
         // a different grace period of 2 to 6 s.
-        Invoke("Enemy8_Start", ((float)184));
-        Invoke("Enemy15_Start", ((float)184));
-        Invoke("Enemy11_Start", ((float)184));
-        Invoke("Enemy19_Start", ((float)184));
-        Invoke("Enemy14_Start", ((float)184));
+        Invoke("Enemy8_Start", 184);
+        Invoke("Enemy15_Start", 184);
+        Invoke("Enemy11_Start", 184);
+        Invoke("Enemy19_Start", 184);
+        Invoke("Enemy14_Start", 184);
         // In this group the checks follow 1 to 3 s after the spawn; in the 270 s group they follow
         // 1 to 2 s after.
-        Invoke("Enemy13_Start", ((float)225));
-        Invoke("Enemy7_Start", ((float)225));
-        Invoke("Enemy17_Start", ((float)225));
-        Invoke("Enemy10_Start", ((float)225));
-        Invoke("Enemy6_Start", ((float)225));
-        Invoke("Enemy18_Start", ((float)270));
-        Invoke("Enemy9_Start", ((float)270));
-        Invoke("Enemy12_Start", ((float)270));
-        Invoke("Enemy16_Start", ((float)270));
+        Invoke("Enemy13_Start", 225);
+        Invoke("Enemy7_Start", 225);
+        Invoke("Enemy17_Start", 225);
+        Invoke("Enemy10_Start", 225);
+        Invoke("Enemy6_Start", 225);
+        Invoke("Enemy18_Start", 270);
+        Invoke("Enemy9_Start", 270);
+        Invoke("Enemy12_Start", 270);
+        Invoke("Enemy16_Start", 270);
     }
     public virtual void  Update()
     {
@@ -105,25 +105,25 @@ public class ad : UnityEngine.MonoBehaviour
             // checked at 141, a gap of 6 s; Enemy13 spawns at 225 and is checked at 226, a gap of
             // 1 s. Keep each check later than its spawn. Otherwise the check sees a null slot and
             // spawns a copy, and the later spawn adds a second one.
-            Invoke("Enemy1_Update", ((float)141));
-            Invoke("Enemy2_Update", ((float)142));
-            Invoke("Enemy3_Update", ((float)143));
-            Invoke("Enemy4_Update", ((float)144));
-            Invoke("Enemy5_Update", ((float)145));
-            Invoke("Enemy8_Update", ((float)186));
-            Invoke("Enemy15_Update", ((float)187));
-            Invoke("Enemy11_Update", ((float)188));
-            Invoke("Enemy19_Update", ((float)189));
-            Invoke("Enemy14_Update", ((float)190));
-            Invoke("Enemy13_Update", ((float)226));
-            Invoke("Enemy7_Update", ((float)226));
-            Invoke("Enemy17_Update", ((float)227));
-            Invoke("Enemy10_Update", ((float)227));
-            Invoke("Enemy6_Update", ((float)228));
-            Invoke("Enemy18_Update", ((float)271));
-            Invoke("Enemy9_Update", ((float)271));
-            Invoke("Enemy12_Update", ((float)272));
-            Invoke("Enemy16_Update", ((float)272));
+            Invoke("Enemy1_Update", 141);
+            Invoke("Enemy2_Update", 142);
+            Invoke("Enemy3_Update", 143);
+            Invoke("Enemy4_Update", 144);
+            Invoke("Enemy5_Update", 145);
+            Invoke("Enemy8_Update", 186);
+            Invoke("Enemy15_Update", 187);
+            Invoke("Enemy11_Update", 188);
+            Invoke("Enemy19_Update", 189);
+            Invoke("Enemy14_Update", 190);
+            Invoke("Enemy13_Update", 226);
+            Invoke("Enemy7_Update", 226);
+            Invoke("Enemy17_Update", 227);
+            Invoke("Enemy10_Update", 227);
+            Invoke("Enemy6_Update", 228);
+            Invoke("Enemy18_Update", 271);
+            Invoke("Enemy9_Update", 271);
+            Invoke("Enemy12_Update", 272);
+            Invoke("Enemy16_Update", 272);
             // Cleared after queuing, so each respawn happens once at most: a respawned enemy that
             // is destroyed again is not replaced.
             this.enemyInsFlag = false;
@@ -134,80 +134,80 @@ public class ad : UnityEngine.MonoBehaviour
         // Spawns at the point's position with no rotation. GameObject.Find is case-sensitive and
         // sees only active objects. If the point is missing or inactive, .transform throws and
         // this enemy is skipped.
-        enemyIns1 = ((UnityEngine.GameObject)(UnityEngine.Object.Instantiate(((UnityEngine.Object)(this.enemy1)), UnityEngine.GameObject.Find("ins_point_14").transform.position, UnityEngine.Quaternion.identity)));
+        enemyIns1 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.enemy1, UnityEngine.GameObject.Find("ins_point_14").transform.position, UnityEngine.Quaternion.identity);
     }
     public virtual void  Enemy2_Start()
     {
-        enemyIns2 = ((UnityEngine.GameObject)(UnityEngine.Object.Instantiate(((UnityEngine.Object)(this.enemy2)), UnityEngine.GameObject.Find("inst_A").transform.position, UnityEngine.Quaternion.identity)));
+        enemyIns2 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.enemy2, UnityEngine.GameObject.Find("inst_A").transform.position, UnityEngine.Quaternion.identity);
     }
     public virtual void  Enemy3_Start()
     {
-        enemyIns3 = ((UnityEngine.GameObject)(UnityEngine.Object.Instantiate(((UnityEngine.Object)(this.enemy3)), UnityEngine.GameObject.Find("Inst_3").transform.position, UnityEngine.Quaternion.identity)));
+        enemyIns3 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.enemy3, UnityEngine.GameObject.Find("Inst_3").transform.position, UnityEngine.Quaternion.identity);
     }
     public virtual void  Enemy4_Start()
     {
-        enemyIns4 = ((UnityEngine.GameObject)(UnityEngine.Object.Instantiate(((UnityEngine.Object)(this.enemy4)), UnityEngine.GameObject.Find("Inst_B").transform.position, UnityEngine.Quaternion.identity)));
+        enemyIns4 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.enemy4, UnityEngine.GameObject.Find("Inst_B").transform.position, UnityEngine.Quaternion.identity);
     }
     public virtual void  Enemy5_Start()
     {
-        enemyIns5 = ((UnityEngine.GameObject)(UnityEngine.Object.Instantiate(((UnityEngine.Object)(this.enemy5)), UnityEngine.GameObject.Find("ins_5").transform.position, UnityEngine.Quaternion.identity)));
+        enemyIns5 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.enemy5, UnityEngine.GameObject.Find("ins_5").transform.position, UnityEngine.Quaternion.identity);
     }
     public virtual void  Enemy6_Start()
     {
-        enemyIns6 = ((UnityEngine.GameObject)(UnityEngine.Object.Instantiate(((UnityEngine.Object)(this.enemy6)), UnityEngine.GameObject.Find("Inst_7").transform.position, UnityEngine.Quaternion.identity)));
+        enemyIns6 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.enemy6, UnityEngine.GameObject.Find("Inst_7").transform.position, UnityEngine.Quaternion.identity);
     }
     public virtual void  Enemy7_Start()
     {
-        enemyIns7 = ((UnityEngine.GameObject)(UnityEngine.Object.Instantiate(((UnityEngine.Object)(this.enemy7)), UnityEngine.GameObject.Find("Inst_D").transform.position, UnityEngine.Quaternion.identity)));
+        enemyIns7 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.enemy7, UnityEngine.GameObject.Find("Inst_D").transform.position, UnityEngine.Quaternion.identity);
     }
     public virtual void  Enemy8_Start()
     {
-        enemyIns8 = ((UnityEngine.GameObject)(UnityEngine.Object.Instantiate(((UnityEngine.Object)(this.enemy8)), UnityEngine.GameObject.Find("Inst_9").transform.position, UnityEngine.Quaternion.identity)));
+        enemyIns8 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.enemy8, UnityEngine.GameObject.Find("Inst_9").transform.position, UnityEngine.Quaternion.identity);
     }
     public virtual void  Enemy9_Start()
     {
-        enemyIns9 = ((UnityEngine.GameObject)(UnityEngine.Object.Instantiate(((UnityEngine.Object)(this.enemy9)), UnityEngine.GameObject.Find("Inst_F").transform.position, UnityEngine.Quaternion.identity)));
+        enemyIns9 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.enemy9, UnityEngine.GameObject.Find("Inst_F").transform.position, UnityEngine.Quaternion.identity);
     }
     public virtual void  Enemy10_Start()
     {
         // This point name contains two spaces and must match the scene object exactly.
-        enemyIns10 = ((UnityEngine.GameObject)(UnityEngine.Object.Instantiate(((UnityEngine.Object)(this.enemy10)), UnityEngine.GameObject.Find("Inst  E").transform.position, UnityEngine.Quaternion.identity)));
+        enemyIns10 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.enemy10, UnityEngine.GameObject.Find("Inst  E").transform.position, UnityEngine.Quaternion.identity);
     }
     public virtual void  Enemy11_Start()
     {
-        enemyIns11 = ((UnityEngine.GameObject)(UnityEngine.Object.Instantiate(((UnityEngine.Object)(this.enemy11)), UnityEngine.GameObject.Find("Inst_10").transform.position, UnityEngine.Quaternion.identity)));
+        enemyIns11 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.enemy11, UnityEngine.GameObject.Find("Inst_10").transform.position, UnityEngine.Quaternion.identity);
     }
     public virtual void  Enemy12_Start()
     {
-        enemyIns12 = ((UnityEngine.GameObject)(UnityEngine.Object.Instantiate(((UnityEngine.Object)(this.enemy12)), UnityEngine.GameObject.Find("Inst_1").transform.position, UnityEngine.Quaternion.identity)));
+        enemyIns12 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.enemy12, UnityEngine.GameObject.Find("Inst_1").transform.position, UnityEngine.Quaternion.identity);
     }
     public virtual void  Enemy13_Start()
     {
-        enemyIns13 = ((UnityEngine.GameObject)(UnityEngine.Object.Instantiate(((UnityEngine.Object)(this.enemy13)), UnityEngine.GameObject.Find("Inst_4").transform.position, UnityEngine.Quaternion.identity)));
+        enemyIns13 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.enemy13, UnityEngine.GameObject.Find("Inst_4").transform.position, UnityEngine.Quaternion.identity);
     }
     public virtual void  Enemy14_Start()
     {
-        enemyIns14 = ((UnityEngine.GameObject)(UnityEngine.Object.Instantiate(((UnityEngine.Object)(this.enemy14)), UnityEngine.GameObject.Find("Inst_6").transform.position, UnityEngine.Quaternion.identity)));
+        enemyIns14 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.enemy14, UnityEngine.GameObject.Find("Inst_6").transform.position, UnityEngine.Quaternion.identity);
     }
     public virtual void  Enemy15_Start()
     {
-        enemyIns15 = ((UnityEngine.GameObject)(UnityEngine.Object.Instantiate(((UnityEngine.Object)(this.enemy15)), UnityEngine.GameObject.Find("Inst_C").transform.position, UnityEngine.Quaternion.identity)));
+        enemyIns15 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.enemy15, UnityEngine.GameObject.Find("Inst_C").transform.position, UnityEngine.Quaternion.identity);
     }
     public virtual void  Enemy16_Start()
     {
-        enemyIns16 = ((UnityEngine.GameObject)(UnityEngine.Object.Instantiate(((UnityEngine.Object)(this.enemy16)), UnityEngine.GameObject.Find("Inst_15").transform.position, UnityEngine.Quaternion.identity)));
+        enemyIns16 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.enemy16, UnityEngine.GameObject.Find("Inst_15").transform.position, UnityEngine.Quaternion.identity);
     }
     public virtual void  Enemy17_Start()
     {
-        enemyIns17 = ((UnityEngine.GameObject)(UnityEngine.Object.Instantiate(((UnityEngine.Object)(this.enemy17)), UnityEngine.GameObject.Find("Inst_h").transform.position, UnityEngine.Quaternion.identity)));
+        enemyIns17 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.enemy17, UnityEngine.GameObject.Find("Inst_h").transform.position, UnityEngine.Quaternion.identity);
     }
     public virtual void  Enemy18_Start()
     {
-        enemyIns18 = ((UnityEngine.GameObject)(UnityEngine.Object.Instantiate(((UnityEngine.Object)(this.enemy18)), UnityEngine.GameObject.Find("Inst_8").transform.position, UnityEngine.Quaternion.identity)));
+        enemyIns18 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.enemy18, UnityEngine.GameObject.Find("Inst_8").transform.position, UnityEngine.Quaternion.identity);
     }
     public virtual void  Enemy19_Start()
     {
-        enemyIns19 = ((UnityEngine.GameObject)(UnityEngine.Object.Instantiate(((UnityEngine.Object)(this.enemy19)), UnityEngine.GameObject.Find("Inst_g").transform.position, UnityEngine.Quaternion.identity)));
+        enemyIns19 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.enemy19, UnityEngine.GameObject.Find("Inst_g").transform.position, UnityEngine.Quaternion.identity);
     }
     /// <summary>
     /// Respawns only if the instance has been destroyed or was never created; a live enemy is left
@@ -215,195 +215,135 @@ public class ad : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual void  Enemy1_Update()
     {
-        if (!(((UnityEngine.Object)(this.enemyIns1)) == ((UnityEngine.Object)(null))))
+        if (this.enemyIns1 == null)
         {
-        }
-        else
-        {
-            enemyIns1 = ((UnityEngine.GameObject)(UnityEngine.Object.Instantiate(((UnityEngine.Object)(this.enemy1)), UnityEngine.GameObject.Find("ins_point_14").transform.position, UnityEngine.Quaternion.identity)));
+            enemyIns1 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.enemy1, UnityEngine.GameObject.Find("ins_point_14").transform.position, UnityEngine.Quaternion.identity);
         }
     }
     public virtual void  Enemy2_Update()
     {
-        if (!(((UnityEngine.Object)(this.enemyIns2)) == ((UnityEngine.Object)(null))))
+        if (this.enemyIns2 == null)
         {
-        }
-        else
-        {
-            enemyIns2 = ((UnityEngine.GameObject)(UnityEngine.Object.Instantiate(((UnityEngine.Object)(this.enemy2)), UnityEngine.GameObject.Find("inst_A").transform.position, UnityEngine.Quaternion.identity)));
+            enemyIns2 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.enemy2, UnityEngine.GameObject.Find("inst_A").transform.position, UnityEngine.Quaternion.identity);
         }
     }
     public virtual void  Enemy3_Update()
     {
-        if (!(((UnityEngine.Object)(this.enemyIns3)) == ((UnityEngine.Object)(null))))
+        if (this.enemyIns3 == null)
         {
-        }
-        else
-        {
-            enemyIns3 = ((UnityEngine.GameObject)(UnityEngine.Object.Instantiate(((UnityEngine.Object)(this.enemy3)), UnityEngine.GameObject.Find("Inst_3").transform.position, UnityEngine.Quaternion.identity)));
+            enemyIns3 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.enemy3, UnityEngine.GameObject.Find("Inst_3").transform.position, UnityEngine.Quaternion.identity);
         }
     }
     public virtual void  Enemy4_Update()
     {
-        if (!(((UnityEngine.Object)(this.enemyIns4)) == ((UnityEngine.Object)(null))))
+        if (this.enemyIns4 == null)
         {
-        }
-        else
-        {
-            enemyIns4 = ((UnityEngine.GameObject)(UnityEngine.Object.Instantiate(((UnityEngine.Object)(this.enemy4)), UnityEngine.GameObject.Find("Inst_B").transform.position, UnityEngine.Quaternion.identity)));
+            enemyIns4 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.enemy4, UnityEngine.GameObject.Find("Inst_B").transform.position, UnityEngine.Quaternion.identity);
         }
     }
     public virtual void  Enemy5_Update()
     {
-        if (!(((UnityEngine.Object)(this.enemyIns5)) == ((UnityEngine.Object)(null))))
+        if (this.enemyIns5 == null)
         {
-        }
-        else
-        {
-            enemyIns5 = ((UnityEngine.GameObject)(UnityEngine.Object.Instantiate(((UnityEngine.Object)(this.enemy5)), UnityEngine.GameObject.Find("ins_5").transform.position, UnityEngine.Quaternion.identity)));
+            enemyIns5 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.enemy5, UnityEngine.GameObject.Find("ins_5").transform.position, UnityEngine.Quaternion.identity);
         }
     }
     public virtual void  Enemy6_Update()
     {
-        if (!(((UnityEngine.Object)(this.enemyIns6)) == ((UnityEngine.Object)(null))))
+        if (this.enemyIns6 == null)
         {
-        }
-        else
-        {
-            enemyIns6 = ((UnityEngine.GameObject)(UnityEngine.Object.Instantiate(((UnityEngine.Object)(this.enemy6)), UnityEngine.GameObject.Find("Inst_7").transform.position, UnityEngine.Quaternion.identity)));
+            enemyIns6 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.enemy6, UnityEngine.GameObject.Find("Inst_7").transform.position, UnityEngine.Quaternion.identity);
         }
     }
     public virtual void  Enemy7_Update()
     {
-        if (!(((UnityEngine.Object)(this.enemyIns7)) == ((UnityEngine.Object)(null))))
+        if (this.enemyIns7 == null)
         {
-        }
-        else
-        {
-            enemyIns7 = ((UnityEngine.GameObject)(UnityEngine.Object.Instantiate(((UnityEngine.Object)(this.enemy7)), UnityEngine.GameObject.Find("Inst_D").transform.position, UnityEngine.Quaternion.identity)));
+            enemyIns7 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.enemy7, UnityEngine.GameObject.Find("Inst_D").transform.position, UnityEngine.Quaternion.identity);
         }
     }
     public virtual void  Enemy8_Update()
     {
-        if (!(((UnityEngine.Object)(this.enemyIns8)) == ((UnityEngine.Object)(null))))
+        if (this.enemyIns8 == null)
         {
-        }
-        else
-        {
-            enemyIns8 = ((UnityEngine.GameObject)(UnityEngine.Object.Instantiate(((UnityEngine.Object)(this.enemy8)), UnityEngine.GameObject.Find("Inst_9").transform.position, UnityEngine.Quaternion.identity)));
+            enemyIns8 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.enemy8, UnityEngine.GameObject.Find("Inst_9").transform.position, UnityEngine.Quaternion.identity);
         }
     }
     public virtual void  Enemy9_Update()
     {
-        if (!(((UnityEngine.Object)(this.enemyIns9)) == ((UnityEngine.Object)(null))))
+        if (this.enemyIns9 == null)
         {
-        }
-        else
-        {
-            enemyIns9 = ((UnityEngine.GameObject)(UnityEngine.Object.Instantiate(((UnityEngine.Object)(this.enemy9)), UnityEngine.GameObject.Find("Inst_F").transform.position, UnityEngine.Quaternion.identity)));
+            enemyIns9 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.enemy9, UnityEngine.GameObject.Find("Inst_F").transform.position, UnityEngine.Quaternion.identity);
         }
     }
     public virtual void  Enemy10_Update()
     {
-        if (!(((UnityEngine.Object)(this.enemyIns10)) == ((UnityEngine.Object)(null))))
+        if (this.enemyIns10 == null)
         {
-        }
-        else
-        {
-            enemyIns10 = ((UnityEngine.GameObject)(UnityEngine.Object.Instantiate(((UnityEngine.Object)(this.enemy10)), UnityEngine.GameObject.Find("Inst  E").transform.position, UnityEngine.Quaternion.identity)));
+            enemyIns10 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.enemy10, UnityEngine.GameObject.Find("Inst  E").transform.position, UnityEngine.Quaternion.identity);
         }
     }
     public virtual void  Enemy11_Update()
     {
-        if (!(((UnityEngine.Object)(this.enemyIns11)) == ((UnityEngine.Object)(null))))
+        if (this.enemyIns11 == null)
         {
-        }
-        else
-        {
-            enemyIns11 = ((UnityEngine.GameObject)(UnityEngine.Object.Instantiate(((UnityEngine.Object)(this.enemy11)), UnityEngine.GameObject.Find("Inst_10").transform.position, UnityEngine.Quaternion.identity)));
+            enemyIns11 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.enemy11, UnityEngine.GameObject.Find("Inst_10").transform.position, UnityEngine.Quaternion.identity);
         }
     }
     public virtual void  Enemy12_Update()
     {
-        if (!(((UnityEngine.Object)(this.enemyIns12)) == ((UnityEngine.Object)(null))))
+        if (this.enemyIns12 == null)
         {
-        }
-        else
-        {
-            enemyIns12 = ((UnityEngine.GameObject)(UnityEngine.Object.Instantiate(((UnityEngine.Object)(this.enemy12)), UnityEngine.GameObject.Find("Inst_1").transform.position, UnityEngine.Quaternion.identity)));
+            enemyIns12 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.enemy12, UnityEngine.GameObject.Find("Inst_1").transform.position, UnityEngine.Quaternion.identity);
         }
     }
     public virtual void  Enemy13_Update()
     {
-        if (!(((UnityEngine.Object)(this.enemyIns13)) == ((UnityEngine.Object)(null))))
+        if (this.enemyIns13 == null)
         {
-        }
-        else
-        {
-            enemyIns13 = ((UnityEngine.GameObject)(UnityEngine.Object.Instantiate(((UnityEngine.Object)(this.enemy13)), UnityEngine.GameObject.Find("Inst_4").transform.position, UnityEngine.Quaternion.identity)));
+            enemyIns13 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.enemy13, UnityEngine.GameObject.Find("Inst_4").transform.position, UnityEngine.Quaternion.identity);
         }
     }
     public virtual void  Enemy14_Update()
     {
-        if (!(((UnityEngine.Object)(this.enemyIns14)) == ((UnityEngine.Object)(null))))
+        if (this.enemyIns14 == null)
         {
-        }
-        else
-        {
-            enemyIns14 = ((UnityEngine.GameObject)(UnityEngine.Object.Instantiate(((UnityEngine.Object)(this.enemy14)), UnityEngine.GameObject.Find("Inst_6").transform.position, UnityEngine.Quaternion.identity)));
+            enemyIns14 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.enemy14, UnityEngine.GameObject.Find("Inst_6").transform.position, UnityEngine.Quaternion.identity);
         }
     }
     public virtual void  Enemy15_Update()
     {
-        if (!(((UnityEngine.Object)(this.enemyIns15)) == ((UnityEngine.Object)(null))))
+        if (this.enemyIns15 == null)
         {
-        }
-        else
-        {
-            enemyIns15 = ((UnityEngine.GameObject)(UnityEngine.Object.Instantiate(((UnityEngine.Object)(this.enemy15)), UnityEngine.GameObject.Find("Inst_C").transform.position, UnityEngine.Quaternion.identity)));
+            enemyIns15 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.enemy15, UnityEngine.GameObject.Find("Inst_C").transform.position, UnityEngine.Quaternion.identity);
         }
     }
     public virtual void  Enemy16_Update()
     {
-        if (!(((UnityEngine.Object)(this.enemyIns16)) == ((UnityEngine.Object)(null))))
+        if (this.enemyIns16 == null)
         {
-        }
-        else
-        {
-            enemyIns16 = ((UnityEngine.GameObject)(UnityEngine.Object.Instantiate(((UnityEngine.Object)(this.enemy16)), UnityEngine.GameObject.Find("Inst_15").transform.position, UnityEngine.Quaternion.identity)));
+            enemyIns16 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.enemy16, UnityEngine.GameObject.Find("Inst_15").transform.position, UnityEngine.Quaternion.identity);
         }
     }
     public virtual void  Enemy17_Update()
     {
-        if (!(((UnityEngine.Object)(this.enemyIns17)) == ((UnityEngine.Object)(null))))
+        if (this.enemyIns17 == null)
         {
-        }
-        else
-        {
-            enemyIns17 = ((UnityEngine.GameObject)(UnityEngine.Object.Instantiate(((UnityEngine.Object)(this.enemy17)), UnityEngine.GameObject.Find("Inst_h").transform.position, UnityEngine.Quaternion.identity)));
+            enemyIns17 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.enemy17, UnityEngine.GameObject.Find("Inst_h").transform.position, UnityEngine.Quaternion.identity);
         }
     }
     public virtual void  Enemy18_Update()
     {
-        if (!(((UnityEngine.Object)(this.enemyIns18)) == ((UnityEngine.Object)(null))))
+        if (this.enemyIns18 == null)
         {
-        }
-        else
-        {
-            enemyIns18 = ((UnityEngine.GameObject)(UnityEngine.Object.Instantiate(((UnityEngine.Object)(this.enemy18)), UnityEngine.GameObject.Find("Inst_8").transform.position, UnityEngine.Quaternion.identity)));
+            enemyIns18 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.enemy18, UnityEngine.GameObject.Find("Inst_8").transform.position, UnityEngine.Quaternion.identity);
         }
     }
     public virtual void  Enemy19_Update()
     {
-        if (!(((UnityEngine.Object)(this.enemyIns19)) == ((UnityEngine.Object)(null))))
+        if (this.enemyIns19 == null)
         {
+            enemyIns19 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.enemy19, UnityEngine.GameObject.Find("Inst_g").transform.position, UnityEngine.Quaternion.identity);
         }
-        else
-        {
-            enemyIns19 = ((UnityEngine.GameObject)(UnityEngine.Object.Instantiate(((UnityEngine.Object)(this.enemy19)), UnityEngine.GameObject.Find("Inst_g").transform.position, UnityEngine.Quaternion.identity)));
-        }
-    }
-    public virtual void  Main()
-    {
     }
 }
