@@ -55,16 +55,11 @@ public class Menu : MonoBehaviour
         this.istexTryMe = true;
     }
 
-    static Menu()
-    {
-    }
-
     public virtual void Start()
     {
         // Anything but "False", an unset key included, is rewritten as "True", so later checks
         // compare against "True" only.
-        bool t0 = PlayerPrefs.GetString("Music On") == "False";
-        if (t0)
+        if (PlayerPrefs.GetString("Music On") == "False")
         {
             PlayerPrefs.SetString("Music On", "False");
             PlayerPrefs.Save();
@@ -77,8 +72,7 @@ public class Menu : MonoBehaviour
             BackGround_Music.SetActive(true);
         }
         // This key only gates the button click sound; no other audio reads it here.
-        bool t1 = PlayerPrefs.GetString("SoundOn") == "False";
-        if (t1)
+        if (PlayerPrefs.GetString("SoundOn") == "False")
         {
             PlayerPrefs.SetString("SoundOn", "False");
             PlayerPrefs.Save();
@@ -94,8 +88,7 @@ public class Menu : MonoBehaviour
     {
         // Escape is also the Android back key; each press switches between the menu and the quit
         // confirmation.
-        bool t0 = Input.GetKeyDown(KeyCode.Escape);
-        if (t0) isQuit = !isQuit;
+        if (Input.GetKeyDown(KeyCode.Escape)) isQuit = !isQuit;
     }
 
     public virtual void OnGUI()
@@ -113,18 +106,15 @@ public class Menu : MonoBehaviour
                 // Invoke finds the method by name, so renaming Button_true breaks this call
                 // silently.
                 Invoke("Button_true", 0.4f);
-                bool t0 = PlayerPrefs.GetString("SoundOn") == "True";
                 // The click plays only when SoundOn is exactly "True", at volume scale 2.
-                if (t0) audio.PlayOneShot(this.buttonClick, 2);
+                if (PlayerPrefs.GetString("SoundOn") == "True") audio.PlayOneShot(this.buttonClick, 2);
             }
         }
         // While confirming quit, the main buttons and settings are not drawn, though the help
         // image still is.
-        bool t1 = !isQuit;
-        if (t1)
+        if (!isQuit)
         {
-            bool t2 = this.Buttons_False;
-            if (t2)
+            if (this.Buttons_False)
             {
                 // Button width and height both scale with screen height, so their aspect stays
                 // fixed; at 720 px each is 266.4 by 84.24.
@@ -135,15 +125,13 @@ public class Menu : MonoBehaviour
                 {
                     this.SettingBool = true;
                     this.Buttons_False = false;
-                    bool t3 = PlayerPrefs.GetString("SoundOn") == "True";
-                    if (t3) audio.PlayOneShot(this.buttonClick, 2);
+                    if (PlayerPrefs.GetString("SoundOn") == "True") audio.PlayOneShot(this.buttonClick, 2);
                 }
                 if (GUI.Button(new Rect(Screen.width * 0.035f, Screen.height * 0.676f, Screen.height * 0.37f, Screen.height * 0.117f), this.helpBtn, mySkin.customStyles[5]))
                 {
                     this.HelpTextureBool = true;
                     this.Buttons_False = false;
-                    bool t4 = PlayerPrefs.GetString("SoundOn") == "True";
-                    if (t4) audio.PlayOneShot(this.buttonClick, 2);
+                    if (PlayerPrefs.GetString("SoundOn") == "True") audio.PlayOneShot(this.buttonClick, 2);
                 }
                 // The mission button loads build index 1 right away, after starting the activity
                 // indicator.
@@ -151,27 +139,22 @@ public class Menu : MonoBehaviour
                 {
                     StartCoroutine(Load());
                     Application.LoadLevel(1);
-                    bool t5 = PlayerPrefs.GetString("SoundOn") == "True";
-                    if (t5) audio.PlayOneShot(this.buttonClick, 2);
+                    if (PlayerPrefs.GetString("SoundOn") == "True") audio.PlayOneShot(this.buttonClick, 2);
                 }
                 if (GUI.Button(new Rect(Screen.width * 0.035f, Screen.height * 0.442f, Screen.height * 0.37f, Screen.height * 0.117f), this.texApp, mySkin.customStyles[3]))
                 {
-                    bool t6 = PlayerPrefs.GetString("SoundOn") == "True";
-                    if (t6) audio.PlayOneShot(this.buttonClick, 2);
+                    if (PlayerPrefs.GetString("SoundOn") == "True") audio.PlayOneShot(this.buttonClick, 2);
                     // Store and share links open only outside the Windows editor.
-                    bool t7 = Application.platform != RuntimePlatform.WindowsEditor;
-                    if (t7)
+                    if (Application.platform != RuntimePlatform.WindowsEditor)
                     {
                         Application.OpenURL("https://play.google.com/store/search?q=belvobex&hl=en");
                     }
                 }
                 if (GUI.Button(new Rect(Screen.width * 0.035f, Screen.height * 0.56f, Screen.height * 0.37f, Screen.height * 0.117f), this.texShare, mySkin.customStyles[4]))
                 {
-                    bool t8 = PlayerPrefs.GetString("SoundOn") == "True";
-                    if (t8) audio.PlayOneShot(this.buttonClick, 2);
+                    if (PlayerPrefs.GetString("SoundOn") == "True") audio.PlayOneShot(this.buttonClick, 2);
                     print("Print aya hai");
-                    bool t9 = Application.platform != RuntimePlatform.WindowsEditor;
-                    if (t9)
+                    if (Application.platform != RuntimePlatform.WindowsEditor)
                     {
                         Application.OpenURL("https://www.facebook.com/sharer/sharer.php?u=https://play.google.com/store/apps/details?id=com.belvobex.fpsconflicteternityshooter");
                     }
@@ -179,16 +162,12 @@ public class Menu : MonoBehaviour
             }
             // Settings and the main buttons never show together, since opening one clears the
             // other's flag.
-            bool t10 = this.SettingBool;
-            if (t10)
+            if (this.SettingBool)
             {
                 GUI.DrawTexture(new Rect(Screen.width * 0.15f, Screen.height * 0.05f, Screen.width * 0.7f, Screen.height * 0.9f), this.SettingBG);
-                string x = PlayerPrefs.GetString("Music On");
-                bool t11 = x == "True";
-                if (t11)
+                if (PlayerPrefs.GetString("Music On") == "True")
                 {
-                    bool t12 = GUI.Button(new Rect(Screen.width * 0.28f, Screen.height * 0.39f, Screen.height * 0.3f, Screen.height * 0.3f), musicOnText, mySkin.customStyles[6]);
-                    if (t12)
+                    if (GUI.Button(new Rect(Screen.width * 0.28f, Screen.height * 0.39f, Screen.height * 0.3f, Screen.height * 0.3f), musicOnText, mySkin.customStyles[6]))
                     {
                         // The music switch saves the choice and turns the music object on or off
                         // at once; Start applies it again next launch.
@@ -199,19 +178,16 @@ public class Menu : MonoBehaviour
                 }
                 else
                 {
-                    bool t13 = GUI.Button(new Rect(Screen.width * 0.28f, Screen.height * 0.39f, Screen.height * 0.3f, Screen.height * 0.3f), musicOffText, mySkin.customStyles[7]);
-                    if (t13)
+                    if (GUI.Button(new Rect(Screen.width * 0.28f, Screen.height * 0.39f, Screen.height * 0.3f, Screen.height * 0.3f), musicOffText, mySkin.customStyles[7]))
                     {
                         PlayerPrefs.SetString("Music On", "True");
                         PlayerPrefs.Save();
                         BackGround_Music.SetActive(true);
                     }
                 }
-                bool t14 = PlayerPrefs.GetString("SoundOn") == "True";
-                if (t14)
+                if (PlayerPrefs.GetString("SoundOn") == "True")
                 {
-                    bool t15 = GUI.Button(new Rect(Screen.width * 0.54f, Screen.height * 0.39f, Screen.height * 0.3f, Screen.height * 0.3f), texSoundOn, mySkin.customStyles[9]);
-                    if (t15)
+                    if (GUI.Button(new Rect(Screen.width * 0.54f, Screen.height * 0.39f, Screen.height * 0.3f, Screen.height * 0.3f), texSoundOn, mySkin.customStyles[9]))
                     {
                         // The sound switch only saves the choice; each click reads it again.
                         PlayerPrefs.SetString("SoundOn", "False");
@@ -220,21 +196,18 @@ public class Menu : MonoBehaviour
                 }
                 else
                 {
-                    bool t16 = GUI.Button(new Rect(Screen.width * 0.54f, Screen.height * 0.39f, Screen.height * 0.3f, Screen.height * 0.3f), texSoundOff, mySkin.customStyles[10]);
-                    if (t16)
+                    if (GUI.Button(new Rect(Screen.width * 0.54f, Screen.height * 0.39f, Screen.height * 0.3f, Screen.height * 0.3f), texSoundOff, mySkin.customStyles[10]))
                     {
                         PlayerPrefs.SetString("SoundOn", "True");
                         PlayerPrefs.Save();
                     }
                 }
-                bool t17 = GUI.Button(new Rect(Screen.width * 0.73f, Screen.height * 0.22f, Screen.height * 0.06f, Screen.height * 0.06f), this.Close_Btn, mySkin.customStyles[8]);
-                if (t17)
+                if (GUI.Button(new Rect(Screen.width * 0.73f, Screen.height * 0.22f, Screen.height * 0.06f, Screen.height * 0.06f), this.Close_Btn, mySkin.customStyles[8]))
                 {
                     this.SettingBool = false;
                     this.Buttons_False = true;
                     print("Press ho raha haiiiiiiiiiiii");
-                    bool t18 = PlayerPrefs.GetString("SoundOn") == "True";
-                    if (t18) audio.PlayOneShot(this.buttonClick, 2);
+                    if (PlayerPrefs.GetString("SoundOn") == "True") audio.PlayOneShot(this.buttonClick, 2);
                 }
             }
         }
@@ -244,10 +217,8 @@ public class Menu : MonoBehaviour
             GUI.DrawTexture(new Rect(Screen.width * 0.13f, Screen.height * 0.03f, Screen.width * 0.75f, Screen.height * 0.95f), texQuit);
             // The left button quits and the right one, 33.5% of the width further on, returns to
             // the menu.
-            bool t19 = GUI.Button(new Rect(Screen.width * 0.26f, Screen.height * 0.3f + Screen.height * 0.28f, Screen.height * 0.25f, Screen.height * 0.13f), string.Empty, mySkin.customStyles[15]);
-            if (t19) Application.Quit();
-            bool t20 = GUI.Button(new Rect(Screen.width * 0.26f + Screen.width * 0.335f, Screen.height * 0.3f + Screen.height * 0.28f, Screen.height * 0.25f, Screen.height * 0.13f), string.Empty, mySkin.customStyles[16]);
-            if (t20) isQuit = false;
+            if (GUI.Button(new Rect(Screen.width * 0.26f, Screen.height * 0.3f + Screen.height * 0.28f, Screen.height * 0.25f, Screen.height * 0.13f), string.Empty, mySkin.customStyles[15])) Application.Quit();
+            if (GUI.Button(new Rect(Screen.width * 0.26f + Screen.width * 0.335f, Screen.height * 0.3f + Screen.height * 0.28f, Screen.height * 0.25f, Screen.height * 0.13f), string.Empty, mySkin.customStyles[16])) isQuit = false;
         }
     }
 
@@ -262,9 +233,5 @@ public class Menu : MonoBehaviour
         Handheld.SetActivityIndicatorStyle(AndroidActivityIndicatorStyle.Large);
         Handheld.StartActivityIndicator();
         yield return new WaitForSeconds(0);
-    }
-
-    public virtual void Main()
-    {
     }
 }
