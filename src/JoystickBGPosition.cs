@@ -16,21 +16,11 @@ public class JoystickBGPosition : MonoBehaviour
     {
         // Rect is a struct, so the inset is copied, shifted 25 px left and down from guiTex, then
         // reassigned.
-        var t0 = guiTex.pixelInset.x - 25;
-        var t1 = guiTexture.pixelInset;
-        var t2 = t1;
-        t2.x = t0;
-        var t3 = t2;
-        guiTexture.pixelInset = t3;
-        var t4 = guiTex.pixelInset.y - 25;
-        var t5 = guiTexture.pixelInset;
-        var t6 = t5;
-        t6.y = t4;
-        var t7 = t6;
-        guiTexture.pixelInset = t7;
-    }
-
-    public virtual void Main()
-    {
+        var inset = guiTexture.pixelInset;
+        inset.x = guiTex.pixelInset.x - 25;
+        guiTexture.pixelInset = inset;
+        inset = guiTexture.pixelInset;
+        inset.y = guiTex.pixelInset.y - 25;
+        guiTexture.pixelInset = inset;
     }
 }
