@@ -7,18 +7,12 @@ public class EnemyScriptActiveDeactive : UnityEngine.MonoBehaviour
     public PatrolBehavior patrolScript;
     public UnityEngine.Transform player;
     public UnityEngine.Transform enemy;
-    public EnemyScriptActiveDeactive()
-    {
-    }
     public virtual void  Start()
     {
         // Turns patrolling on at startup. This fails if patrolScript is not assigned.
         patrolScript.enabled = true;
     }
     public virtual void  Update()
-    {
-    }
-    public virtual void  Main()
     {
     }
 }

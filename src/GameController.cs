@@ -95,8 +95,7 @@ public class GameController : MonoBehaviour
 
         // A missing key returns an empty string, so music stays off unless the pref holds exactly
         // "True".
-        string aquariumHasFish = PlayerPrefs.GetString("Music On");
-        if (aquariumHasFish == "True")
+        if (PlayerPrefs.GetString("Music On") == "True")
             BackGround_Music.SetActive(true);
         else
             BackGround_Music.SetActive(false);
@@ -138,10 +137,10 @@ public class GameController : MonoBehaviour
 			// times that. Full health gives about 291 → 384 px, and 500 health gives about 146 →
 			// 192 px.
 			if (playerHealth == 1000)
-				sliderval = (float)currentHealth/1000 * btnHealthWidth/1.23f;
+				sliderval = currentHealth/1000 * btnHealthWidth/1.23f;
 			else{
 				currentHealth = playerHealth;
-				sliderval = (float)currentHealth/1000 * btnHealthWidth/1.23f;
+				sliderval = currentHealth/1000 * btnHealthWidth/1.23f;
 				
 			}
 			

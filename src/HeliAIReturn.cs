@@ -7,12 +7,9 @@ public class HeliAIReturn : UnityEngine.MonoBehaviour
     public float verticalDistance;
     public float maxMovementSpeed;
     [System.NonSerialized]
-    public static  System.Boolean heliDepart;
+    public static bool heliDepart;
     public UnityEngine.Transform target;
     public UnityEngine.GameObject heliChild;
-    public HeliAIReturn()
-    {
-    }
     public virtual void  Start()
     {
         HeliAIReturn.heliDepart = false;
@@ -27,8 +24,5 @@ public class HeliAIReturn : UnityEngine.MonoBehaviour
         transform.position = transform.position + UnityEngine.Vector3.ClampMagnitude(distanceBetweenObjects * UnityEngine.Time.deltaTime, maxMovementSpeed * UnityEngine.Time.deltaTime);
         HeliAI.heliEnemiesJumpOut=false;
         HeliScriptInvoke.shouldInstanteH_enemy=false;
-    }
-    public virtual void  Main()
-    {
     }
 }

@@ -14,9 +14,6 @@ public class HeliBackWingSpin : UnityEngine.MonoBehaviour
     {
         // Spins about x at wingsSpeed degrees per second. The y and z turns are a fixed 180
         // degrees per frame.
-        backFan.transform.Rotate(wingsSpeed * UnityEngine.Time.deltaTime, ((float)(180)), ((float)(180)));
-    }
-    public virtual void  Main()
-    {
+        backFan.transform.Rotate(wingsSpeed * UnityEngine.Time.deltaTime, 180, 180);
     }
 }

@@ -422,6 +422,4 @@ public class Menu22 : MonoBehaviour {
 		Handheld.StartActivityIndicator();
 		yield return new WaitForSeconds(0);		
 	}
-	
-	public void Main () {}
 }
