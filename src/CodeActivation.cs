@@ -19,17 +19,17 @@ public class CodeActivation : MonoBehaviour {
 		// The AI is enabled within ZombiActivation units and disabled beyond, rechecked every
 		// frame, so it switches back and forth with distance.
 		if(Vector3.Distance(player.position, enemy.position) <= ZombiActivation) 
-			Invoke("hy",0);
+			Invoke("inRange",0);
 		
 		if(Vector3.Distance(player.position, enemy.position) > ZombiActivation) 
-		Invoke("hy1",0);	
+		Invoke("outOfRange",0);	
 	}	
 	
-	void hy()
+	void inRange()
 	{
 		AIscript.enabled = true;
 	}
-	void hy1()
+	void outOfRange()
 	{
 		AIscript.enabled = false;
 	}

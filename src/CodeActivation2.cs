@@ -24,17 +24,17 @@ public class CodeActivation2 : MonoBehaviour {
 			// rechecked every frame.
 			if(Vector3.Distance(playerTransform.transform.position, enemy.position) <= ZombiActivation) 
 			
-			Invoke("hy",0);
+			Invoke("inRange",0);
 		
 			if(Vector3.Distance(playerTransform.transform.position, enemy.position) > ZombiActivation)	
-		Invoke("hy1",0);	
+		Invoke("outOfRange",0);	
 	}	
 	
-	void hy()
+	void inRange()
 	{
 		AIscript.enabled = true;
 	}
-	void hy1()
+	void outOfRange()
 	{
 		AIscript.enabled = false;
 	}

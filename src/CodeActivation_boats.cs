@@ -27,16 +27,16 @@ public class CodeActivation_boats : MonoBehaviour {
 		
 			if(Vector3.Distance(playerTransform.transform.position, enemy_boat.position) <= ZombiActivation) 
 			
-			Invoke("hy",0);
+			Invoke("inRange",0);
 		
 			if(Vector3.Distance(playerTransform.transform.position, enemy_boat.position) > ZombiActivation)	
-		Invoke("hy1",0);	
+		Invoke("outOfRange",0);	
 	}	
 	
-	void hy()
+	void inRange()
 	{
 		// boat_engine and activate_bool make the engine sound and the static-to-moving swap happen
-		// only on the first approach, and hy1 never reverts them.
+		// only on the first approach, and outOfRange never reverts them.
 		if(boat_engine == true){boat_engine = false;engine_sound();}
 		if(activate_bool == true)	
 		{
@@ -45,7 +45,7 @@ public class CodeActivation_boats : MonoBehaviour {
 			activate_bool = false;
 		}	
 	}
-	void hy1()
+	void outOfRange()
 	{
 	}
 

@@ -8,10 +8,10 @@ public class door1 : MonoBehaviour {
 	void OnTriggerEnter (Collider obj) {
 		
 		// An object tagged SF_Door with an "open" animation clip must exist.
-		var gato = GameObject.FindWithTag("SF_Door") ;
+		var door = GameObject.FindWithTag("SF_Door") ;
 		
 
-		gato.GetComponent<Animation>().Play("open") ;
+		door.GetComponent<Animation>().Play("open") ;
 		
 	
 		
