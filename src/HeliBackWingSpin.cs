@@ -1,4 +1,3 @@
-#pragma warning disable 219
 using System;
 
 [System.Serializable]

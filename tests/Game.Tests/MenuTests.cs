@@ -11,7 +11,7 @@ namespace Game.Tests
         // A pressed button's effect shows in the next frame's drawing.
         static void Tap(string what) { Harness.Press(what); Harness.Run("frames 1"); }
 
-        // J1: the main menu's music switch and mission button.
+        // The main menu's music switch and mission button.
         [Fact]
         public void MainMenuMusicSwitchAndMission()
         {
@@ -29,7 +29,7 @@ namespace Game.Tests
             Assert.Equal(1, Application.loadedLevel);
         }
 
-        // J2: start, Level-1, play.
+        // The level-select menu: start, Level-1, play.
         [Fact]
         public void LevelSelectPlaysLevel1()
         {

@@ -1,4 +1,4 @@
-// J3, the in-game screens of GameController, and J7, the ads (AdCallerScript, AdmobInterstitial,
+// The in-game screens of GameController, and the ads (AdCallerScript, AdmobInterstitial,
 // HeyZap), in level 1 as Play builds it.
 using System.Linq;
 using UnityEngine;
