@@ -3,7 +3,7 @@ using UnityEngine;
 public class CodeActivation2 : MonoBehaviour {
 	
 	public Transform enemy, player;
-	private GameObject playerTransform;    
+	private GameObject boat2;    
 	public SoldierAI AIscript;	
 	public float ZombiActivation = 10; 
 	
@@ -13,7 +13,7 @@ public class CodeActivation2 : MonoBehaviour {
 	{
 		// Distance is measured from the object named boat2, not the player field, and Find returns
 		// null if no such object exists.
-		playerTransform = GameObject.Find("boat2");
+		boat2 = GameObject.Find("boat2");
 	}
 	
 	// Update is called once per frame
@@ -22,11 +22,11 @@ public class CodeActivation2 : MonoBehaviour {
 		
 			// The AI is enabled within ZombiActivation units of boat2 and disabled beyond,
 			// rechecked every frame.
-			if(Vector3.Distance(playerTransform.transform.position, enemy.position) <= ZombiActivation) 
+			if(Vector3.Distance(boat2.transform.position, enemy.position) <= ZombiActivation) 
 			
 			Invoke("inRange",0);
 		
-			if(Vector3.Distance(playerTransform.transform.position, enemy.position) > ZombiActivation)	
+			if(Vector3.Distance(boat2.transform.position, enemy.position) > ZombiActivation)	
 		Invoke("outOfRange",0);	
 	}	
 	

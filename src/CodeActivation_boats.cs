@@ -3,7 +3,7 @@ using UnityEngine;
 public class CodeActivation_boats : MonoBehaviour {
 	
 	public Transform enemy_boat, player;
-	private GameObject playerTransform;    
+	private GameObject playerBoat;    
 	public float ZombiActivation = 10; 
 	public GameObject boat_moving, boat_static;
 	private bool activate_bool = true;
@@ -18,18 +18,18 @@ public class CodeActivation_boats : MonoBehaviour {
 	{
 		// The object named "player boat" is looked up once, and the player field is not used for
 		// distance.
-		playerTransform = GameObject.Find("player boat");
+		playerBoat = GameObject.Find("player boat");
 	}
 	
 	// Update is called once per frame
 	void Update () 
 	{
 		
-			if(Vector3.Distance(playerTransform.transform.position, enemy_boat.position) <= ZombiActivation) 
+			if(Vector3.Distance(playerBoat.transform.position, enemy_boat.position) <= ZombiActivation) 
 			
 			Invoke("inRange",0);
 		
-			if(Vector3.Distance(playerTransform.transform.position, enemy_boat.position) > ZombiActivation)	
+			if(Vector3.Distance(playerBoat.transform.position, enemy_boat.position) > ZombiActivation)	
 		Invoke("outOfRange",0);	
 	}	
 	

@@ -79,14 +79,14 @@ void OnTriggerEnter (Collider obj) {
 
 	void Update(){
 		
-		Invoke("bool1", 0);
+		Invoke("clearSecondCont", 0);
 		
 		
 		
 	}
 	
 	
-	void bool1(){
+	void clearSecondCont(){
 		
 		
 	}

@@ -65,15 +65,15 @@ void OnTriggerEnter (Collider obj) {
 			
 			
 		
-		// Stored as a truncated int. It is written to disk only when bool1 calls Save.
+		// Stored as a truncated int. It is written to disk only when clearSecondCont calls Save.
 		PlayerPrefs.SetInt("Health", (int)GameManager.currentHealth);
 			
 		
 		
 		
-		// After three seconds, bool1 clears the flag and saves, which also persists the health
+		// After three seconds, clearSecondCont clears the flag and saves, which also persists the health
 		// stored above.
-		Invoke("bool1", 3);
+		Invoke("clearSecondCont", 3);
 		
 		}	
 	
@@ -90,7 +90,7 @@ void OnTriggerEnter (Collider obj) {
 	}
 	
 	
-	void bool1(){
+	void clearSecondCont(){
 		
 		PlayerPrefs.SetString("SecondCont_Bool", "false");
 		
